@@ -1,0 +1,42 @@
+using BepInEx;
+using Stratum;
+using Stratum.Jobs;
+using UnityEngine;
+
+/// <summary>
+/// Stratum must be at least this version; OtherLoader has no minimum.
+/// </summary>
+[BepInDependency("nrgill28.Stratum", "2.5.1")]
+[BepInDependency("h3vr.otherloader")]
+[BepInPlugin(PluginInfo.GUID, PluginInfo.NAME, PluginInfo.VERSION)]
+public sealed class Plugin : StratumPlugin {
+#region Load Stages
+
+/// <summary>
+/// Left empty; all registration happens through the pipeline methods below.
+/// </summary>
+public override void OnSetup(IStageContext<Empty> ctx) {
+}
+#endregion
+
+#region Stratum Jobs
+
+/// <summary>
+/// Registers the item data asset with OtherLoader.
+/// </summary>
+/// <param name="pipeline">The asset pipeline the item data is added to</param>
+internal void AssetPipeline(AssetPipeline<System.Collections.IEnumerator> pipeline) {
+pipeline.AddAsset("h3vr.otherloader", "item_data", "any_ash12");
+}
+
+/// <summary>
+/// Registers the late, unordered item asset with OtherLoader.
+/// </summary>
+/// <param name="pipeline">The asset pipeline the late item data is added to</param>
+internal void PostSwitchPipeline(AssetPipeline<System.Collections.IEnumerator> pipeline) {
+// Uses the late, unordered OtherLoader stage, separate from the item data registered in
+// AssetPipeline, so this entry is added after that earlier stage.
+pipeline.AddAsset("h3vr.otherloader", "item_unordered_late", "late_any_ash12");
+}
+#endregion
+}
