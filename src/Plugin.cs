@@ -17,6 +17,18 @@ public sealed class Plugin : StratumPlugin {
 /// </summary>
 public override void OnSetup(IStageContext<Empty> ctx) {
 }
+
+/// <summary>
+/// Runs the item data job, then the late item job, yielding what each loader returns.
+/// </summary>
+public override System.Collections.IEnumerator OnRuntime(IStageContext<System.Collections.IEnumerator> ctx) {
+var pipeline = new AssetPipeline<System.Collections.IEnumerator>();
+AssetPipeline(pipeline);
+PostSwitchPipeline(pipeline);
+foreach (var job in pipeline) {
+yield return job(ctx);
+}
+}
 #endregion
 
 #region Stratum Jobs
