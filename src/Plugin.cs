@@ -24,7 +24,7 @@ public override void OnSetup(IStageContext<Empty> ctx) {
 public override System.Collections.IEnumerator OnRuntime(IStageContext<System.Collections.IEnumerator> ctx) {
 var pipeline = new AssetPipeline<System.Collections.IEnumerator>();
 AssetPipeline(pipeline);
-PostSwitchPipeline(pipeline);
+LateItemPipeline(pipeline);
 foreach (var job in pipeline) {
 yield return job(ctx);
 }
@@ -45,7 +45,7 @@ pipeline.AddAsset("h3vr.otherloader", "item_data", "any_ash12");
 /// Registers the late, unordered item asset with OtherLoader.
 /// </summary>
 /// <param name="pipeline">The asset pipeline the late item data is added to</param>
-internal void PostSwitchPipeline(AssetPipeline<System.Collections.IEnumerator> pipeline) {
+internal void LateItemPipeline(AssetPipeline<System.Collections.IEnumerator> pipeline) {
 // Uses the late, unordered OtherLoader stage, separate from the item data registered in
 // AssetPipeline, so this entry is added after that earlier stage.
 pipeline.AddAsset("h3vr.otherloader", "item_unordered_late", "late_any_ash12");
