@@ -23,7 +23,7 @@ public override void OnSetup(IStageContext<Empty> ctx) {
 /// </summary>
 public override System.Collections.IEnumerator OnRuntime(IStageContext<System.Collections.IEnumerator> ctx) {
 var pipeline = new AssetPipeline<System.Collections.IEnumerator>();
-AssetPipeline(pipeline);
+ItemDataPipeline(pipeline);
 LateItemPipeline(pipeline);
 foreach (var job in pipeline) {
 yield return job(ctx);
@@ -37,7 +37,7 @@ yield return job(ctx);
 /// Registers the item data asset with OtherLoader.
 /// </summary>
 /// <param name="pipeline">The asset pipeline the item data is added to</param>
-internal void AssetPipeline(AssetPipeline<System.Collections.IEnumerator> pipeline) {
+internal void ItemDataPipeline(AssetPipeline<System.Collections.IEnumerator> pipeline) {
 pipeline.AddAsset("h3vr.otherloader", "item_data", "any_ash12");
 }
 
@@ -47,7 +47,7 @@ pipeline.AddAsset("h3vr.otherloader", "item_data", "any_ash12");
 /// <param name="pipeline">The asset pipeline the late item data is added to</param>
 internal void LateItemPipeline(AssetPipeline<System.Collections.IEnumerator> pipeline) {
 // Uses the late, unordered OtherLoader stage, separate from the item data registered in
-// AssetPipeline, so this entry is added after that earlier stage.
+// ItemDataPipeline, so this entry is added after that earlier stage.
 pipeline.AddAsset("h3vr.otherloader", "item_unordered_late", "late_any_ash12");
 }
 #endregion
